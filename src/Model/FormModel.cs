@@ -70,7 +70,7 @@ namespace FakeForm.Model
         public static FormModel LoadModel(string path)
         {
             var serializer = new XmlSerializer(typeof(FormModel));
-            using (var stream = new FileStream(path, FileMode.Open))
+            using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
             using (var reader = XmlReader.Create(stream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
             {
                 return (FormModel)serializer.Deserialize(reader);

@@ -19,7 +19,12 @@ namespace FakeForm.Tests
         [Fact]
         public void LoadModelReadsTheSampleForm()
         {
-            var model = FormModel.LoadModel(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SampleForm.xml"));
+            var samplePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SampleForm.xml");
+            FormModel model;
+            using (new FileStream(samplePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                model = FormModel.LoadModel(samplePath);
+            }
 
             Assert.Equal("Bug Report", model.Title);
             Assert.Equal(3, model.Questions.Count);
