@@ -99,12 +99,12 @@ namespace FakeForm
             textBox.SetBinding(TextBox.MaxLengthProperty, "MaxLength");
             textBox.SetBinding(TextBox.TextProperty, "AnswerText");
             textBox.Height = 25;
-            textBox.GotFocus += (param0, param1) =>
+            textBox.GotFocus += (sender, e) =>
                 {
                     questionLabel.FontWeight = FontWeights.Bold;
                     questionLabel.FontSize = 18;
                 };
-            textBox.LostFocus += (param0, param1) =>
+            textBox.LostFocus += (sender, e) =>
                 {
                     questionLabel.FontWeight = FontWeights.Normal;
                     questionLabel.FontSize = 12;

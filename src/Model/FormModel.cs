@@ -21,7 +21,7 @@ namespace FakeForm.Model
         /// <summary>
         /// used to support data binding notifications
         /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged = (param0, param1) => { };
+        public event PropertyChangedEventHandler PropertyChanged = (sender, e) => { };
 
         public string Title
         {
